@@ -52,8 +52,7 @@ namespace AxExpressWorkbenchControls {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetValueAsText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetValueAsText(name);
-            return returnValue;
+            return this.ocx.GetValueAsText(name);
         }
         
         public virtual void OpenProject(string projectFileName) {
